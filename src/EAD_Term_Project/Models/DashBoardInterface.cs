@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace EAD_Term_Project.Models
+{
+    public interface DashBoardInterface
+    {
+        List<College> getAllCollegs();
+    }
+}

@@ -1,0 +1,24 @@
+using System.Web;
+
+namespace EAD_Term_Project.Models
+{
+    public class degreeDetail
+    {
+        public degreeDetail()
+        {
+
+        }
+        public degreeDetail(int m,int min,int avg,int fee)
+        {
+            this.max = m.ToString();
+            this.min = min.ToString();
+            this.avg = avg.ToString();
+            this.fee = fee.ToString();
+
+        }
+        public string max { get; set; }
+        public string min { get; set; }
+        public string avg { get; set; }
+        public string fee { get; set; }
+    }
+}
