@@ -130,7 +130,8 @@ namespace EAD_Term_Project.Models
         //Save update data(update Data Controller)
         public void saveUpdatedData(ref College col) 
         {
-            CollegeRequest tempCol = this.db.CollegeRequests.First(m => m.Name == col.CollegeRequest.Name);
+            string name = col.CollegeRequest.Name;
+            CollegeRequest tempCol = this.db.CollegeRequests.First(m => m.Name == name);
                   
             tempCol.Password = col.CollegeRequest.Password;
             tempCol.Address = col.CollegeRequest.Address;
@@ -152,7 +153,8 @@ namespace EAD_Term_Project.Models
 
         public void saveImage(ref CollegeRequest colSub)
         {
-            CollegeRequest temp = db.CollegeRequests.First(m => m.Name == colSub.Name);
+            string name = colSub.Name;
+            CollegeRequest temp = db.CollegeRequests.First(m => m.Name == name);
             temp.Picture = colSub.Picture;
             db.SaveChanges();
         }
@@ -218,7 +220,8 @@ namespace EAD_Term_Project.Models
             colSub.Added = "no";
             db.CollegeRequests.Add(colSub);
             db.SaveChanges();
-            CollegeRequest col = db.CollegeRequests.First(m => m.Name == colSub.Name);
+            string name = colSub.Name;
+            CollegeRequest col = db.CollegeRequests.First(m => m.Name == name);
             Colid = col.Id;
 
             return Colid;

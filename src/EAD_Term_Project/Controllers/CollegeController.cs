@@ -66,7 +66,7 @@ namespace EAD_Term_Project.Controllers
 
             int req_id = inter.saveNewCollege(ref col);
             HttpPostedFileBase filebase = Request.Files[0];
-            string path = Server.MapPath("~\\Files\\" + req_id + ".jpg");
+            string path = Server.MapPath("~/Files/" + req_id + ".jpg");
             filebase.SaveAs(path);
             col.Picture = "../../Files/" + req_id + ".jpg";
             col.City = col.City.ToLower();

@@ -20,5 +20,7 @@ namespace EAD_Term_Project.Models
         public virtual DbSet<College_Degree> College_Degree { get; set; }
         public virtual DbSet<CollegeRequest> CollegeRequests { get; set; }
         public virtual DbSet<Degree> Degrees { get; set; }
+        public virtual DbSet<Item> Items { get; set; }
+        public virtual DbSet<Client> Clients { get; set; }
     }
 }

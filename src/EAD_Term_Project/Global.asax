@@ -1,0 +1,1 @@
+<%@ Application Inherits="EAD_Term_Project.MvcApplication" Language="C#" %>

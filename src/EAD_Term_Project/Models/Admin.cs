@@ -1,0 +1,10 @@
+namespace EAD_Term_Project.Models
+{
+    public partial class Admin
+    {
+        public int Id { get; set; }
+        public string Name { get; set; }
+        public string Email { get; set; }
+        public string Password { get; set; }
+    }
+}

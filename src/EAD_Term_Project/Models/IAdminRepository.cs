@@ -1,0 +1,7 @@
+namespace EAD_Term_Project.Models
+{
+    public interface IAdminRepository
+    {
+        bool match(Admin a);
+    }
+}
