@@ -7,6 +7,8 @@ def test_about_and_contact_pages(s):
     for page in ("/Client/about", "/Client/contact"):
         text = get(s, page).text
         assert 'href="/Client/watches"' in text and 'href="/Admin/login"' in text
+    for link in ("/Client/signup", "/Client/login", "/Admin/login"):
+        assert "<form" in get(s, link).text
 
 
 def test_watches_and_clothing_pages(s):
@@ -35,7 +37,7 @@ def test_admin_login(s):
 
 
 def test_admin_pages(s):
-    for page in ("/Admin/Index", "/Admin/Grid", "/Admin/ManageItem"):
+    for page in ("/Admin/index", "/Admin/grid", "/Admin/manageitem"):
         assert 'href="/Admin/manageitem"' in get(s, page).text
     assert 'href="/Admin/NewItem"' in get(s, "/Admin/ManageItem").text
 

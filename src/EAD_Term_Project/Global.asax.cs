@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -14,6 +16,8 @@ namespace EAD_Term_Project
         {
             RouteTable.Routes.MapRoute("Default", "{controller}/{action}/{id}", new { controller = "Home", action = "Index", id = UrlParameter.Optional });
             DependencyResolver.SetResolver(new RepositoryResolver());
+            ViewEngines.Engines.Clear();
+            ViewEngines.Engines.Add(new CaseInsensitiveViewEngine());
         }
     }
 
@@ -32,6 +36,16 @@ namespace EAD_Term_Project
         public IEnumerable<object> GetServices(Type t)
         {
             return new object[0];
+        }
+    }
+
+    public class CaseInsensitiveViewEngine : RazorViewEngine
+    {
+        public override ViewEngineResult FindView(ControllerContext context, string viewName, string masterName, bool useCache)
+        {
+            string folder = context.HttpContext.Server.MapPath("~/Views/" + context.RouteData.GetRequiredString("controller"));
+            string file = Directory.GetFiles(folder, "*.cshtml").FirstOrDefault(f => string.Equals(Path.GetFileNameWithoutExtension(f), viewName, StringComparison.OrdinalIgnoreCase));
+            return base.FindView(context, file == null ? viewName : Path.GetFileNameWithoutExtension(file), masterName, useCache);
         }
     }
 }
