@@ -2,7 +2,7 @@
 # Installs what is missing, builds, loads the seed database afresh and starts the site on 127.0.0.1:$PORT.
 set -e
 cd "$(dirname "$0")"
-ROOT=$PWD WEB=$PWD/src/EAD_Term_Project RUN=$PWD/.run PORT=${PORT:-8080}
+WEB=$PWD/src/EAD_Term_Project RUN=$PWD/.run PORT=${PORT:-8080}
 MISSING=$(for p in mono-complete mono-fastcgi-server4 nginx-light mariadb-server; do dpkg -s $p >/dev/null 2>&1 || echo $p; done)
 if [ -n "$MISSING" ]; then apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $MISSING >/dev/null; fi
 dotnet build "$WEB/EAD_Term_Project.csproj" -nologo -v q

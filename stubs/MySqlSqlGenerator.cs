@@ -63,7 +63,6 @@ namespace MySql.Data.Entity
                 case DbPropertyExpression p: return Reference(p.Instance, p.Property.Name);
                 case DbParameterReferenceExpression p: return "@" + p.ParameterName;
                 case DbNullExpression n: return "NULL";
-                case DbCastExpression c: return Sql(c.Argument);
                 case DbConstantExpression c:
                     if (!(c.Value is string || c.Value is DateTime)) return Convert.ToString(c.Value, CultureInfo.InvariantCulture);
                     string name = "c" + cmd.Parameters.Count;
