@@ -31,18 +31,34 @@ def test_client_sign_in_and_out(s):
     assert "sara@mail.com" not in get(s, "/Client/about").text
 
 
+def admin(s):
+    post(s, "/Admin/login", data={"Name": "admin", "Password": "admin123"})
+
+
 def test_admin_login(s):
     assert redirected_to(post(s, "/Admin/login", data={"Name": "admin", "Password": "bad"}), "/Admin/login")
     assert redirected_to(post(s, "/Admin/login", data={"Name": "admin", "Password": "admin123"}), "/Admin/index")
 
 
 def test_admin_pages(s):
+    assert redirected_to(get(s, "/Admin/manageitem"), "/Admin/login")
+    admin(s)
     for page in ("/Admin/index", "/Admin/grid", "/Admin/manageitem"):
         assert 'href="/Admin/manageitem"' in get(s, page).text
     assert 'href="/Admin/NewItem"' in get(s, "/Admin/ManageItem").text
 
 
+def test_new_items_need_the_admin_and_stay_in_images(s):
+    item = {"Name": "Casio", "Price": "90", "Category": "watch", "PicName": "../Files/casio"}
+    assert redirected_to(post(s, "/Admin/addNew", data=item, files={"picture": ("c.png", PNG)}), "/Admin/login")
+    assert "Casio" not in get(s, "/Client/watches").text
+    admin(s)
+    assert redirected_to(post(s, "/Admin/addNew", data=item, files={"picture": ("c.png", PNG)}), "/Admin/manageitem")
+    assert get(s, "/Files/casio.png").status_code == 404 and get(s, "/Images/casio.png").content == PNG
+
+
 def test_new_items_show_in_their_list_and_sale_page(s):
+    admin(s)
     for name, kind, other in (("Rolex", "watch", "clothing"), ("Kurta", "clothing", "watches")):
         item = {"Name": name, "Price": "500", "Category": kind, "PicName": name.lower()}
         response = post(s, "/Admin/addNew", data=item, files={"picture": (name + ".png", PNG)})

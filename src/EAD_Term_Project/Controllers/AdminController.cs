@@ -30,6 +30,7 @@ namespace EAD_Term_Project.Controllers
 
         public ActionResult Index()
         {
+            if (Session["admin"] == null) return RedirectToAction("/login");
             ViewBag.dashboard = "/Admin/index";
             ViewBag.login = "/Admin/login";
             ViewBag.grid = "/Admin/grid";
@@ -38,6 +39,7 @@ namespace EAD_Term_Project.Controllers
         }
         public ActionResult Grid()
         {
+            if (Session["admin"] == null) return RedirectToAction("/login");
             ViewBag.dashboard = "/Admin/index";
             ViewBag.login = "/Admin/login";
             ViewBag.grid = "/Admin/grid";
@@ -47,6 +49,7 @@ namespace EAD_Term_Project.Controllers
 
         public ActionResult ManageItem()
         {
+            if (Session["admin"] == null) return RedirectToAction("/login");
             ViewBag.dashboard = "/Admin/index";
             ViewBag.login = "/Admin/login";
             ViewBag.grid = "/Admin/grid";
@@ -55,6 +58,7 @@ namespace EAD_Term_Project.Controllers
         }
         public ActionResult NewItem()
         {
+            if (Session["admin"] == null) return RedirectToAction("/login");
             ViewBag.dashboard = "/Admin/index";
             ViewBag.login = "/Admin/login";
             ViewBag.grid = "/Admin/grid";
@@ -73,6 +77,7 @@ namespace EAD_Term_Project.Controllers
                 bool matching = adminRep.match(a);
                 if (matching)
                 {
+                    Session["admin"] = a.Name;
                     return RedirectToAction("/index");
                 }
                 else
@@ -85,6 +90,8 @@ namespace EAD_Term_Project.Controllers
         [HttpPost]
         public ActionResult addNew(Item i)
         {
+            if (Session["admin"] == null) return RedirectToAction("/login");
+            i.PicName = System.IO.Path.GetFileName(i.PicName);
             HttpPostedFileBase uploaded_image = Request.Files[0];
             uploaded_image.SaveAs(Server.MapPath("~/Images/" + i.PicName + ".png"));
             i.PicPath = "Images/" + i.PicName + ".png";

@@ -16,7 +16,7 @@ namespace EAD_Term_Project.Controllers
         {
             this.clientRep = client;
             this.itemRep = item;
-            log = false;
+            log = System.Web.HttpContext.Current.Session["user"] != null;
         }
         public ActionResult about()
         {
