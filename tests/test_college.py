@@ -2,7 +2,7 @@ from conftest import get, post, redirected_to
 
 
 def sign_in(s, name):
-    get(s, "/College/update_college_data?collegeName=" + name)
+    assert get(s, "/College/validateCollege?colName=" + name + "&pass=" + name.lower() + "123").json() is True
 
 
 def test_view_all_colleges_lists_the_seeded_colleges(s):
@@ -37,18 +37,21 @@ def test_sign_up_stores_the_request_and_its_picture(s):
 
 
 def test_sign_in(s):
+    assert "<h2>UET</h2>" not in get(s, "/College/update_college_data?collegeName=uet").text
     assert get(s, "/College/validateCollege?colName=uet&pass=wrong").json() is False
     assert get(s, "/College/validateCollege?colName=uet&pass=uet123").json() is True
     assert "<h2>UET</h2>" in get(s, "/College/update_college_data?collegeName=uet").text
     assert "<h2>UET</h2>" in get(s, "/College/update_college_data").text
+    assert "<h2>UET</h2>" in get(s, "/College/update_college_data?collegeName=fast").text
     for page in ("/College/sign_in", "/College/sign_up"):
         assert redirected_to(get(s, page), "/College/update_college_data")
 
 
 def test_update_data(s):
-    sign_in(s, "LUMS")
     data = {"CollegeRequest.Name": "LUMS", "CollegeRequest.Password": "new1", "CollegeRequest.Address": "Sector U",
             "CollegeRequest.City": "Karachi", "CollegeRequest.Description": "Business school", "Category": "Medical"}
+    assert not redirected_to(post(s, "/College/saveUpdatedData", data=data), "/College/update_college_data")
+    sign_in(s, "LUMS")
     assert redirected_to(post(s, "/College/saveUpdatedData", data=data), "/College/update_college_data")
     page = get(s, "/College/update_college_data").text
     assert 'value="Sector U"' in page and 'value="karachi"' in page and "<option selected=\"selected\">Medical" in page

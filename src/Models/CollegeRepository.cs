@@ -174,10 +174,10 @@ namespace EAD_Term_Project.Models
         //Validation Controller
         public bool validateCollege(String colName, String pass,ref College_Degree col1)
         {
-            List<College_Degree> col = this.db.College_Degree.Where(m => m.College.CollegeRequest.Name == colName && m.College.CollegeRequest.Password == pass).ToList();
+            List<College> col = this.db.Colleges.Where(m => m.CollegeRequest.Name == colName && m.CollegeRequest.Password == pass).ToList();
             if (col.Count() != 0)
             {
-                 col1 = col.ElementAt(0);
+                 col1.College = col.ElementAt(0);
                 return true;
             }
             return false;

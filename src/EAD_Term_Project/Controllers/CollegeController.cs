@@ -57,6 +57,7 @@ namespace EAD_Term_Project.Controllers
             if (result == true)
             {
                 Session["update_college"] = COL;
+                Session["colName"] = name;
             }
             return Json(result, JsonRequestBehavior.AllowGet);
         }
@@ -134,7 +135,7 @@ namespace EAD_Term_Project.Controllers
             try
             {
                 name = Request["collegeName"].ToString();
-                Session["ColName"] = name;
+                if (name.ToUpper() != Session["ColName"].ToString()) name = Session["ColName"].ToString();
             }
             catch (Exception x)
             {
@@ -219,6 +220,7 @@ namespace EAD_Term_Project.Controllers
         {
             string CATEGORY = Request["Category"].ToString();
             col.CollegeRequest.Category = CATEGORY;
+            col.CollegeRequest.Name = Session["colName"].ToString();
             col.CollegeRequest.City = col.CollegeRequest.City.ToLower();
             inter.saveUpdatedData(ref col);
             return RedirectToAction("update_college_data");
