@@ -10,10 +10,10 @@ namespace EAD_Term_Project.Controllers
 {
     public class DashBoardController : Controller
     {
-        DashBoardInterface i;
-        public DashBoardController(DashBoardInterface p)
+        DashBoardInterface inter;
+        public DashBoardController(DashBoardInterface i)
         {
-            this.i = p;
+            this.inter = i;
         }
 
         public ActionResult Index()
@@ -23,7 +23,7 @@ namespace EAD_Term_Project.Controllers
 
         public ActionResult CreatePie()
         {
-            List<College> cols = i.getAllCollegs();
+            List<College> cols = inter.getAllCollegs();
             List<string> citys = new List<string>();
             foreach(College c in cols)
             {
@@ -51,13 +51,13 @@ namespace EAD_Term_Project.Controllers
             {
                 b.Add(c.count + "");
             }
-            var fine = new Chart(width: 300, height: 200)
+            var chart = new Chart(width: 300, height: 200)
                 .AddSeries(chartType: "pie",
                 xValue: citys,
                 yValues: b)
                 .GetBytes("png");
 
-            return File(fine, "image/bytes");
+            return File(chart, "image/bytes");
         }
     }
 }

@@ -8,9 +8,9 @@ namespace EAD_Term_Project.Models
         {
 
         }
-        public degreeDetail(int m,int min,int avg,int fee)
+        public degreeDetail(int max,int min,int avg,int fee)
         {
-            this.max = m.ToString();
+            this.max = max.ToString();
             this.min = min.ToString();
             this.avg = avg.ToString();
             this.fee = fee.ToString();
