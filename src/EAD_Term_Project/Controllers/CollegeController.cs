@@ -176,12 +176,12 @@ namespace EAD_Term_Project.Controllers
 
         public ActionResult addDegreeToCollege()
         {
-            int max = int.Parse(Request["max"].ToString());
-            int min = int.Parse(Request["min"].ToString());
+            int max = int.Parse(Request["max"]);
+            int min = int.Parse(Request["min"]);
             int avg = int.Parse(Request["average"]);
             string degreeName = Request["degree"];
             string colName = Session["colName"].ToString();
-            int fee = int.Parse(Request["fee"].ToString());
+            int fee = int.Parse(Request["fee"]);
             inter.addDegreeToCollege(max, min, avg, fee, degreeName, colName);
             return RedirectToAction("update_college_data");
         }
@@ -200,8 +200,7 @@ namespace EAD_Term_Project.Controllers
                 return RedirectToAction("ViewAllColleges");
             }
 
-            int id = 0;
-            id = inter.getID(name);
+            int id = inter.getID(name);
             if(id == 0)
             {
                 return RedirectToAction("ViewAllColleges");
@@ -218,8 +217,7 @@ namespace EAD_Term_Project.Controllers
 
         public ActionResult saveUpdatedData(College col)
         {
-            string CATEGORY = Request["Category"].ToString();
-            col.CollegeRequest.Category = CATEGORY;
+            col.CollegeRequest.Category = Request["Category"].ToString();
             col.CollegeRequest.Name = Session["colName"].ToString();
             col.CollegeRequest.City = col.CollegeRequest.City.ToLower();
             inter.saveUpdatedData(ref col);
@@ -228,8 +226,7 @@ namespace EAD_Term_Project.Controllers
 
         public ActionResult detail_view_of_college(string id)
         {
-            List<College_Degree> data = new List<College_Degree>();
-            data = inter.get_college_data(id);
+            List<College_Degree> data = inter.get_college_data(id);
             if (data.Count == 0)
             {
                 College co = inter.getCollege(int.Parse(id));

@@ -48,8 +48,7 @@ namespace EAD_Term_Project.Controllers
         public ActionResult college_lists()
         {
             string domain = Session["domain"].ToString();
-            List<College_Degree> data = new List<College_Degree>();
-            data = (List<College_Degree>)Session["college_list"];
+            List<College_Degree> data = (List<College_Degree>)Session["college_list"];
             ViewBag.domain = domain;
             return View(data);
         }

@@ -215,16 +215,13 @@ namespace EAD_Term_Project.Models
 
         public int  saveNewCollege(ref CollegeRequest colSub)
         {
-            int Colid=0;
-
             colSub.Added = "no";
             db.CollegeRequests.Add(colSub);
             db.SaveChanges();
             string name = colSub.Name;
             CollegeRequest col = db.CollegeRequests.First(m => m.Name == name);
-            Colid = col.Id;
 
-            return Colid;
+            return col.Id;
         }
        
 

@@ -22,9 +22,7 @@ namespace EAD_Term_Project.Models
         {
             int mark = 0;
             city = city.ToLower();
-            List<College_Degree> ls = new List<College_Degree>() ;
-
-            ls = db.College_Degree.ToList();
+            List<College_Degree> ls = db.College_Degree.ToList();
             if (marks != "")
             {
                 mark = Int32.Parse(marks);
